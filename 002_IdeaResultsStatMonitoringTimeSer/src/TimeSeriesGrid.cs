@@ -203,8 +203,8 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
 
 
 
-            if(nTimeScale == enTIMESCALE.TS_TIMESEQUENCE &&
-                nTimeScaleCalendar == enCALENDAR.LUNARDAY)
+            if(nTimeScale == enTIMESCALE.TIMESCALE_CALENDAR &&
+                nTimeScaleCalendar == enCALENDAR.CALENDAR_DAYS)
             {
                 // Only the day-of-month of this date is shown, so the base month and year serve as
                 // an anchor. time_scale_start must be a valid day in January (1 to 31) or the
@@ -220,15 +220,15 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
 
             for (int nForecastSeq = 0; nForecastSeq < forecast_num; nForecastSeq ++)
             {
-                if (nTimeScale == enTIMESCALE.TS_TIMESERIES)
+                if (nTimeScale == enTIMESCALE.TIMESCALE_NONE)
                 {
                     aValue[0] = time_scale.ToString();
                 }
-                else if (nTimeScale == enTIMESCALE.TS_TIMESEQUENCE)
+                else if (nTimeScale == enTIMESCALE.TIMESCALE_CALENDAR)
                 {
                     switch (nTimeScaleCalendar)
                     {
-                        case enCALENDAR.LUNARDAY:
+                        case enCALENDAR.CALENDAR_DAYS:
                             // The first forecast already sits on the advanced date; later ones
                             // step by the increment.
                             if (nForecastSeq != 0)
@@ -239,7 +239,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
                             aValue[0] = m_oDateTime.Day.ToString();
                             break;
 
-                        case enCALENDAR.MONTH:
+                        case enCALENDAR.CALENDAR_MONTHS:
                             // Wraps the running value into 1..12 so it indexes the month names; 0
                             // maps to 12, so 13 shows as the first month and 24 as the twelfth.
                             // The wrapped value is carried forward, so later periods keep cycling.
@@ -248,38 +248,38 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
                             aValue[0] = m_szaMonths[time_scale - 1];
                             break;
 
-                        case enCALENDAR.WEEK:
+                        case enCALENDAR.CALENDAR_4WEEKMONTHS:
                             // Weeks wrap in a cycle of 13, shown as numbers 1..13.
                             time_scale %= 13;
                             time_scale = (time_scale == 0) ? 13 : time_scale;
                             aValue[0] = time_scale.ToString();
                             break;
 
-                        case enCALENDAR.QUARTER:
+                        case enCALENDAR.CALENDAR_QUARTERS:
                             // Quarters wrap into 1..4; 5 shows as the first quarter.
                             time_scale %= 4;
                             time_scale = (time_scale == 0) ? 4 : time_scale;
                             aValue[0] = m_szaQuaters[time_scale - 1];
                             break;
 
-                        case enCALENDAR.YEAR:
+                        case enCALENDAR.CALENDAR_YEARS:
                             aValue[0] = time_scale.ToString();
                             break;
                     }
                 }
-                else if (nTimeScale == enTIMESCALE.TS_TIMEUNIT)
+                else if (nTimeScale == enTIMESCALE.TIMESCALE_CLOCK)
                 {
                     switch (nTimeScaleClock)
                     {
-                        case enCLOCK.DAY_HOUR:
+                        case enCLOCK.CLOCK_HOURS:
                             // Hours wrap into 1..24, so midnight is labelled 24, not 0.
                             time_scale %= 24;
                             time_scale = (time_scale == 0) ? 24 : time_scale;
                             aValue[0] = time_scale.ToString();
                             break;
 
-                        case enCLOCK.HOUR_MINUTE:
-                        case enCLOCK.MINUTE_SECOND:
+                        case enCLOCK.CLOCK_MINUTES:
+                        case enCLOCK.CLOCK_SECONDS:
                             // Minutes and seconds share the 1..60 cycle; 60 stands for 0.
                             time_scale %= 60;
                             time_scale = (time_scale == 0) ? 60 : time_scale;

@@ -182,7 +182,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 			enCALENDAR	calendar = m_oAuditInfo.TimeScaleCalendar;
 			enCLOCK	clock = m_oAuditInfo.TimeScaleClock;
 
-			if (timeScale == enTIMESCALE.enCALENDAR && calendar == enCALENDAR.enDAY)
+			if (timeScale == enTIMESCALE.TIMESCALE_CALENDAR && calendar == enCALENDAR.CALENDAR_DAY)
 			{
 				// A fixed non-leap base year is used only to step through days; startValue must be
 				// a valid day of January (1 to 31) or the constructor throws.
@@ -196,13 +196,13 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 
 			for (int i = 0; i < forecastNum; i ++)
 			{
-				if (timeScale == enTIMESCALE.enINDEX)
+				if (timeScale == enTIMESCALE.TIMESCALE_INDEX)
 					values[0] = startPos.ToString();
-				else if (timeScale == enTIMESCALE.enCALENDAR)
+				else if (timeScale == enTIMESCALE.TIMESCALE_CALENDAR)
 				{
 					switch (calendar)
 					{
-						case enCALENDAR.enDAY:
+						case enCALENDAR.CALENDAR_DAY:
 							// The first row shows the offset date itself; later rows advance by
 							// one increment each.
 							if (i != 0)
@@ -210,7 +210,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 							values[0] = m_oDateTime.Day.ToString();
 							break;
 	
-						case enCALENDAR.enMONTH:
+						case enCALENDAR.CALENDAR_MONTH:
 							// Wraps to 1..12 so 0 maps to 12, e.g. 23 % 12 = 11 gives the eleventh
 							// month name; startPos stays wrapped, so later increments continue
 							// from the wrapped value.
@@ -219,29 +219,29 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 							values[0] = m_szaMonths[startPos-1];
 							break;
 
-						case enCALENDAR.enWEEK:
+						case enCALENDAR.CALENDAR_MONTH4WEEKS:
 							// Weeks wrap on a cycle of 13, giving 1..13.
 							startPos %= 13;			// week
 							startPos = (startPos == 0) ? 13 : startPos;
 							values[0] = startPos.ToString();
 							break;	
 
-						case enCALENDAR.enQUARTER:
+						case enCALENDAR.CALENDAR_QUARTER:
 							startPos %= 4;			// Quarter
 							startPos = (startPos == 0) ? 4 : startPos;
 							values[0] = m_szaQuaters[startPos-1];
 							break;
 
-						case enCALENDAR.enYEAR:
+						case enCALENDAR.CALENDAR_YEAR:
 							values[0] = startPos.ToString();
 							break;
 					}
 				}
-				else if (timeScale == enTIMESCALE.enCLOCK)
+				else if (timeScale == enTIMESCALE.TIMESCALE_CLOCK)
 				{
 					switch (clock)
 					{
-						case enCLOCK.enHOUR:
+						case enCLOCK.CLOCK_HOUR:
 							// Hours wrap to 1..24, so hour 0 shows as 24; minutes and seconds
 							// below likewise show 60 in place of 0.
 							startPos %= 24;			// 24 hour
@@ -249,8 +249,8 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 							values[0] = startPos.ToString();
 							break;	
 
-						case enCLOCK.enMINUTE:
-						case enCLOCK.enSECOND:
+						case enCLOCK.CLOCK_MINUTE:
+						case enCLOCK.CLOCK_SECOND:
 							startPos %= 60;
 							startPos = (startPos == 0) ? 60 : startPos;
 							values[0] = startPos.ToString();
