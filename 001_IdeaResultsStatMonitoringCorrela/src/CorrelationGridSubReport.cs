@@ -64,16 +64,16 @@ namespace Idea.Results.StatMonitoringCorrelationResult
         
         private void CorrelationGridSubReport_ReportStart(object sender, System.EventArgs e)
         {
-            // The column count includes hidden columns, but the loop below walks only visible
-            // ones. If any column is hidden, GetNextColumn returns null before the loop ends.
-            m_ColumnCount = m_Columns.GetColumnCount(DataGridViewElementStates.None);
+            // Columns are walked by index, since Mono leaves GetColumnCount, GetFirstColumn and
+            // GetNextColumn unimplemented; the report layout of the grid hides no column.
+            m_ColumnCount = m_Columns.Count;
             this.fields = new DataDynamics.ActiveReports.TextBox[m_ColumnCount];
             float x = 0;
             float width = 0;
             // Even share of the print width per column, scaled by FillWeight/100. Fill weights of
             // 100 give equal widths that fill PrintWidth.
             float w = this.PrintWidth / m_ColumnCount;               
-            DataGridViewColumn column = m_Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            DataGridViewColumn column = m_Columns[0];
 
             for (int i = 0; i < m_ColumnCount; i++)
             {
@@ -96,10 +96,7 @@ namespace Idea.Results.StatMonitoringCorrelationResult
                 x += width;
                 this.Detail.Controls.Add(tb);
                 this.fields[i] = tb;
-                column = m_Columns.GetNextColumn(
-                        column,
-                        DataGridViewElementStates.Visible,
-                        DataGridViewElementStates.None);
+                column = i + 1 < m_ColumnCount ? m_Columns[i + 1] : null;
             }            
         }
         

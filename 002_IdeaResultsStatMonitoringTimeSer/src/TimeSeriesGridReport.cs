@@ -62,7 +62,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             {
                 m_Columns = value;
                 // One less than the column count, so the last grid column is never printed.
-                m_ColumnCount = value.GetColumnCount(DataGridViewElementStates.None) - 1;
+                m_ColumnCount = value.Count - 1;
             }
         }
 
@@ -98,9 +98,9 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             // 375.
             float fWidthPerCol  = PrintWidth / m_ColumnCount;
 
-            // Walks visible columns in display order, while FetchData reads cells by index, so
-            // hidden or reordered columns misalign headers and values.
-            DataGridViewColumn columns = m_Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            // Walks the columns by index, as FetchData reads the cells (Mono leaves GetFirstColumn
+            // and GetNextColumn unimplemented).
+            DataGridViewColumn columns = m_Columns[0];
             for (int i = 0; i < m_ColumnCount; ++i)
             {
                 headers[i].Visible      = true;
@@ -114,7 +114,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
 
                 fStartPos += headers[i].Width;
 
-                columns = m_Columns.GetNextColumn(columns, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                columns = m_Columns[i + 1];
             }
         }
 

@@ -66,7 +66,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 				m_Columns = value;
 				// Counts every column less one, which drops the blank third column the grid adds,
 				// leaving period and forecast.
-				m_ColumnCount = value.GetColumnCount(DataGridViewElementStates.None) - 1;
+				m_ColumnCount = value.Count - 1;
 			}
 		}
 
@@ -87,8 +87,8 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 			// 3.75, then 3.75 * 0.2 = 0.75 for the period column.
 			float nWidth2 = this.PrintWidth / m_ColumnCount;
 			float nLeft2 = 0;    
-			DataGridViewColumn	column = m_Columns.GetFirstColumn
-				(DataGridViewElementStates.Visible);	
+			// Columns are walked by index (Mono leaves GetFirstColumn and GetNextColumn unimplemented).
+			DataGridViewColumn	column = m_Columns[0];
 
 			for (int i = 0; i < m_ColumnCount; i ++)
 			{
@@ -103,9 +103,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 
 				nLeft2 = nLeft2 + headers[i].Width;
 
-				column = m_Columns.GetNextColumn(column, 
-					DataGridViewElementStates.Visible, 
-					DataGridViewElementStates.None);
+				column = m_Columns[i + 1];
 			}
 
 		}

@@ -238,7 +238,7 @@ namespace ChartFX.WinForms
         {
             int nSeries = -1, nPoint = -1;
             double dbBest = m_nHitRadius * m_nHitRadius;
-            Layout oLayout = new Layout(this, ClientRectangle);
+            PlotLayout oLayout = new PlotLayout(this, ClientRectangle);
             for (int s = 0; s < Data.Series; s++)
             {
                 if (!IsPainted(s)) continue;
@@ -269,7 +269,7 @@ namespace ChartFX.WinForms
             base.OnPaint(e);
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            Layout oLayout = new Layout(this, ClientRectangle);
+            PlotLayout oLayout = new PlotLayout(this, ClientRectangle);
             RectangleF oPlot = oLayout.Plot;
             using (Font oFont = new Font(FontFamily.GenericSansSerif, 8f))
             using (Font oBold = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold))
@@ -359,11 +359,11 @@ namespace ChartFX.WinForms
         }
 
         /// <summary>Where the plot area lies and how values map into it.</summary>
-        private class Layout
+        private class PlotLayout
         {
             private readonly Chart m_oChart;
 
-            public Layout(Chart oChart, Rectangle oClient)
+            public PlotLayout(Chart oChart, Rectangle oClient)
             {
                 m_oChart = oChart;
                 Plot = new RectangleF(oClient.Left + 70, oClient.Top + 24, Math.Max(1, oClient.Width - 90), Math.Max(1, oClient.Height - 90));
