@@ -75,6 +75,42 @@ namespace StatMonitoringResults.Tests
                 .ToArray();
         }
 
+        /// <summary>
+        /// Clicks the chart at the first client point whose hit test gives the series, and returns
+        /// the point hit; with -1 clicks where no series is.
+        /// </summary>
+        public static int Click(ChartFX.WinForms.Chart oChart, int nSeries)
+        {
+            for (int y = 0; y < oChart.Height; y++)
+                for (int x = 0; x < oChart.Width; x++)
+                {
+                    ChartFX.WinForms.HitTestEventArgs oHit = oChart.HitTest(x, y, true);
+                    if (oHit.Series != nSeries) continue;
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(oChart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+                    return oHit.Point;
+                }
+            throw new InvalidOperationException("no such point");
+        }
+
+        /// <summary>Chooses the record menu's item and answers the database preview with OK.</summary>
+        public static void DisplayRecord(ContextMenuStrip oMenu)
+        {
+            Timer oTimer = new Timer { Interval = 50 };
+            oTimer.Tick += (s, e) =>
+            {
+                PreviewDatabase oPreview = Application.OpenForms.OfType<PreviewDatabase>().FirstOrDefault();
+                if (oPreview == null) return;
+                oTimer.Stop();
+                oPreview.DialogResult = DialogResult.OK;
+            };
+            oTimer.Start();
+            // As a mouse click on the item does (Mono's PerformClick raises only the item's Click).
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(oMenu, new object[] { new ToolStripItemClickedEventArgs(oMenu.Items[0]) });
+            oTimer.Dispose();
+        }
+
         public static object Field(object oOwner, string szName)
         {
             return oOwner.GetType().GetField(szName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oOwner);

@@ -146,5 +146,52 @@ namespace StatMonitoringResults.Tests
                 Assert.Equal("###,###,###,###", oHost.Find<TimeSeriesGrid>("timeSeriesGrid1").Columns[1].DefaultCellStyle.Format);
             }
         }
+    
+        [Fact]
+        public void T4_ClickingAnActualPointExtractsItsRecordIntoANewDatabase()
+        {
+            using (Host oHost = Open(Quarterly(m_aszAudit)))
+            {
+                oHost.Find<ComboBox>("AuditUnitsComboBox").SelectedIndex = 1;
+                TimeSeriesChart oChart = oHost.Find<TimeSeriesChart>("timeSeriesChart1");
+                ContextMenuStrip oMenu = (ContextMenuStrip)Host.Field(oChart, "RecordInfocontextMenuStrip");
+                int nPoint = Host.Click(oChart.Chart, 0);
+                Assert.True(oMenu.Visible);
+                Host.DisplayRecord(oMenu);
+                Assert.NotNull(oHost.NewDatabase);
+                Assert.EndsWith(".IMD", oHost.NewDatabase);
+                Assert.Equal("@recno()=" + (nPoint + 4 + 1), System.IO.File.ReadAllText(oHost.NewDatabase).Trim());
+            }
+        }
+
+        [Fact]
+        public void ClickingAFittedPointOrBesidePointsOpensNoMenu()
+        {
+            using (Host oHost = Open(Quarterly()))
+            {
+                TimeSeriesChart oChart = oHost.Find<TimeSeriesChart>("timeSeriesChart1");
+                oChart.Chart.Data[0, 0] = 1e108;
+                Host.Click(oChart.Chart, 1);
+                Host.Click(oChart.Chart, -1);
+                Assert.False(((ContextMenuStrip)Host.Field(oChart, "RecordInfocontextMenuStrip")).Visible);
+            }
+        }
+
+        [Fact]
+        public void T5_PrintShowsSettingsAndTheForecastGridOrTheChart()
+        {
+            using (Host oHost = Open(Quarterly(m_aszAudit)))
+            {
+                oHost.Button(0).PerformClick();
+                string[] aszLines = Host.Lines(oHost.Print());
+                Assert.Equal(new[] { "Time Series Analysis", "Input File: Sales.IMD", "Field: SALES", "Seasonal Length: 2 Time Increment: 1",
+                                     "Forecasts: 2 Audit Unit Field: REGION", "MAPE: 1.500 Audit Unit: North", "Period Forecasts", "Q3 10.000", "Q4 33.000" },
+                             aszLines);
+                oHost.Button(0).PerformClick();
+                DataDynamics.ActiveReports.Document.Document oDocument = oHost.Print();
+                Assert.Contains(oDocument.Pages[0].Items, i => i.Image != null);
+                Assert.DoesNotContain("Q3 10.000", Host.Lines(oDocument));
+            }
+        }
     }
 }

@@ -147,5 +147,46 @@ namespace StatMonitoringResults.Tests
                 Assert.False(oHost.Button(0).Enabled);
             }
         }
+    
+        [Theory]
+        [InlineData(0)]
+        [InlineData(3)]
+        public void A4_ClickingASampleOrReferencePointExtractsItsRecord(int nSeries)
+        {
+            using (Host oHost = Open(Costs(m_aszAudit)))
+            {
+                oHost.Find<ComboBox>("comboBox1").SelectedIndex = 1;
+                TrendAnalysisChart oChart = oHost.Find<TrendAnalysisChart>("trendAnalysisChart1");
+                ContextMenuStrip oMenu = (ContextMenuStrip)Host.Field(oChart, "RecordInfoContextMenuStrip");
+                int nPoint = Host.Click(oChart.Chart, nSeries);
+                Assert.True(oMenu.Visible);
+                Host.DisplayRecord(oMenu);
+                Assert.Equal("@recno()=" + (nPoint + 4 + 1), System.IO.File.ReadAllText(oHost.NewDatabase).Trim());
+            }
+        }
+
+        [Fact]
+        public void ClickingATrendPointOpensNoMenu()
+        {
+            using (Host oHost = Open(Costs()))
+            {
+                TrendAnalysisChart oChart = oHost.Find<TrendAnalysisChart>("trendAnalysisChart1");
+                Host.Click(oChart.Chart, 1);
+                Assert.False(((ContextMenuStrip)Host.Field(oChart, "RecordInfoContextMenuStrip")).Visible);
+            }
+        }
+
+        [Fact]
+        public void A5_PrintShowsModelSettingsAndTheForecastGrid()
+        {
+            using (Host oHost = Open(Costs("DecimalLength=3")))
+            {
+                oHost.Button(0).PerformClick();
+                Assert.Equal(new[] { "Variation Away from Trend Analysis", "Input File: Costs.IMD", "Field: COST", "Trend Model: 10.000 - 1.50*t",
+                                     "Forecast Start: 3", "Forecasts: 2 MAPE: 4.567", "Time Start Value: 5", "Time Increment: 2",
+                                     "Period Sample + Forecast", "11 7.000", "13 6.000" },
+                             Host.Lines(oHost.Print()));
+            }
+        }
     }
 }
