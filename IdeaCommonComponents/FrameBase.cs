@@ -74,7 +74,6 @@ namespace Idea.Results.IdeaCommonComponents
         private void printToolStripButton_Click(object sender, EventArgs e)
         {
             ReportBase oReport = LoadReport();
-            if (oReport == null) return;
             oReport.Run();
             ReportPreview oPreview = new ReportPreview();
             oPreview.Document = oReport.Document;

@@ -155,7 +155,7 @@ namespace ChartFX.WinForms
             m_oChart = oChart;
         }
 
-        public const double Hidden = 1e108;
+        internal const double Hidden = 1e108;
 
         public int Series
         {

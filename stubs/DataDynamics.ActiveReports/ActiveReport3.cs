@@ -57,7 +57,6 @@ namespace DataDynamics.ActiveReports
         public string Text { get; set; }
         public string HyperLink { get; set; }
         public bool MultiLine { get; set; }
-        public TextAlignment Alignment { get; set; }
         public Font Font { get; set; }
     }
 
@@ -269,7 +268,7 @@ namespace DataDynamics.ActiveReports
                 if (oControl is Label)
                 {
                     Label oLabel = (Label)oControl;
-                    m_oPage.Items.Add(PageItem.ForText(oBounds, oLabel.Text, oLabel.Font, oLabel.Alignment));
+                    m_oPage.Items.Add(PageItem.ForText(oBounds, oLabel.Text, oLabel.Font, TextAlignment.Left));
                 }
                 else if (oControl is TextBox)
                 {
