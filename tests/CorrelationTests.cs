@@ -97,6 +97,16 @@ namespace StatMonitoringResults.Tests
                 Assert.Contains(oDocument.Pages[0].Items, i => i.Image != null);
                 Assert.DoesNotContain("B/N", Host.Lines(oDocument));
             }
+            // An empty cell prints empty, not the text of the row above it.
+            string szPath = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(szPath, "GetCorrelationFieldNames=A|B");
+            DataGridView oCells = new DataGridView { ColumnCount = 2, AllowUserToAddRows = false };
+            oCells.Rows.Add("", "B");
+            oCells.Rows.Add("C", null);
+            CorrelationGridSubReport oSubReport = new CorrelationGridSubReport { Rows = oCells.Rows, Columns = oCells.Columns };
+            oSubReport.resultTaskObject = new StatMonitoringCorrResultCtrl(szPath);
+            oSubReport.Run();
+            Assert.Equal(new[] { "B", "C" }, Host.Lines(oSubReport.Document));
         }
 
         [Theory]

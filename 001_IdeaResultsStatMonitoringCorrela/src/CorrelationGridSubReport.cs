@@ -116,11 +116,14 @@ namespace Idea.Results.StatMonitoringCorrelationResult
             for (int i = 0; i < this.m_ColumnCount; i++) 
             {
                 DataGridViewCell cell = this.m_Rows[this.m_nRow].Cells[i];
-                // A null cell keeps the text of the previous row, because the text box is reused
-                // and not cleared.
+                // The text box is reused for every row, so a null cell clears it.
                 if (cell.Value != null)
                 {
                     this.fields[i].Value = cell.Value.ToString();
+                }
+                else
+                {
+                    this.fields[i].Value = "";
                 }
             }
             m_nRow++;

@@ -71,8 +71,11 @@ namespace Idea.Results.StatMonitoringCorrelationResult
 				Variables.Value = Variables.Value + ", ";
 				Variables.Value = Variables.Value + m_aszVariableNames[i];
 			}
-			Variables.Value = Variables.Value + ", ";
-			Variables.Value = Variables.Value + m_aszVariableNames[m_aszVariableNames.Length - 1];
+			if (m_aszVariableNames.Length > 1)
+			{
+				Variables.Value = Variables.Value + ", ";
+				Variables.Value = Variables.Value + m_aszVariableNames[m_aszVariableNames.Length - 1];
+			}
 		}
 
 		#region ActiveReports Component Designer generated code
