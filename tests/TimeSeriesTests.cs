@@ -74,6 +74,12 @@ namespace StatMonitoringResults.Tests
                 Assert.Equal("Quarter", oChart.AxisX.Title.Text);
                 Assert.Equal("SALES", oChart.AxisY.Title.Text);
             }
+            // Three actual points in seasons of two: the forecasts at points 4 and 5 take factors
+            // 1.5 and 0.5, (10 + 8) * 1.5 and (10 + 10) * 0.5.
+            using (Host oHost = Open(Quarterly("GetObjectColl.enOBJECTSCOLL_REALDATA=6;21;8")))
+            {
+                Assert.Equal(new[] { 27.0, 10.0 }, new[] { ChartOf(oHost).Data[2, 3], ChartOf(oHost).Data[2, 4] });
+            }
         }
 
         [Fact]
@@ -90,6 +96,11 @@ namespace StatMonitoringResults.Tests
                 oHost.Button(0).PerformClick();
                 Assert.False(oGrid.Visible);
                 Assert.True(oHost.Find<TimeSeriesChart>("timeSeriesChart1").Visible);
+            }
+            using (Host oHost = Open(Quarterly("GetObjectColl.enOBJECTSCOLL_REALDATA=6;21;8")))
+            {
+                oHost.Button(0).PerformClick();
+                Assert.Equal(new[] { 27.0, 10.0 }, oHost.Find<TimeSeriesGrid>("timeSeriesGrid1").Rows.Cast<DataGridViewRow>().Select(r => (double)r.Cells[1].Value));
             }
         }
 
@@ -143,7 +154,7 @@ namespace StatMonitoringResults.Tests
                 Assert.Equal("1.23", oHost.Text("MAPE"));
                 Assert.Equal("N/A", oHost.Text("NumberOfFRC"));
                 Assert.False(oHost.Button(0).Enabled);
-                Assert.Equal("###,###,###,###", oHost.Find<TimeSeriesGrid>("timeSeriesGrid1").Columns[1].DefaultCellStyle.Format);
+                Assert.Equal("###,###,###,##0", oHost.Find<TimeSeriesGrid>("timeSeriesGrid1").Columns[1].DefaultCellStyle.Format);
             }
         }
     

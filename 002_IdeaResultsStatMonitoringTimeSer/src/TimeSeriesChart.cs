@@ -170,7 +170,9 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
 
             long Temp = 0;
 
-            int j = 0;
+            // The forecast position carries on from the last actual point, so the seasonal
+            // factors keep their phase.
+            int j = nActualDataLength;
 
             for (int i = 0; i < nDataNum; i++)
             {
@@ -276,9 +278,9 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
 
                 if (i >= nActualDataLength && i < nDataNum)
                 {
-                    // The trend keeps running on i+1, but the seasonal index comes from j, which
-                    // restarts at 0 at the first forecast. For example, with 10 actual points and
-                    // season length 4, the first forecast uses factor [0], not [2].
+                    // The trend runs on i+1 and the seasonal index on j, which equals i here. For
+                    // example, with 10 actual points and season length 4, the first forecast uses
+                    // factor [2].
                     this.chart1.Data[2, i] = (m_oAuditInfo.AuditUnit_Info.m_adbDSTrendLineCoeff[0] + m_oAuditInfo.AuditUnit_Info.m_adbDSTrendLineCoeff[1] * (i + 1)) * m_oAuditInfo.AuditUnit_Info.m_adbSeasonals[j % m_oAuditInfo.SeasonalLength];
                     j++;
                 }

@@ -141,9 +141,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
                     }
                     else
                     {
-                        // With no decimals this pattern prints nothing for zero, because it has no
-                        // 0 placeholder.
-                        szDisplayZeros = "###,###,###,###";
+                        szDisplayZeros = "###,###,###,##0";
                     }
                 }
 
@@ -289,13 +287,13 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
                 }
 
                 // Trend line evaluated at the absolute sequence index, then scaled by the seasonal
-                // factor for this forecast step. Seasonals are indexed from the first forecast
-                // period, so step 0 uses m_adbSeasonals[0]; with SeasonalLength 4, step 5 uses
-                // index 1. SeasonalLength of zero throws here.
+                // factor of that position, as the chart does. With 10 real data points and
+                // SeasonalLength 4, the first forecast (sequence 11) uses index 2. SeasonalLength
+                // of zero throws here.
                 forecast_value =
                     (m_oAuditInfo.AuditUnit_Info.m_adbDSTrendLineCoeff[0] +
                      m_oAuditInfo.AuditUnit_Info.m_adbDSTrendLineCoeff[1] * time_seq) *
-                     m_oAuditInfo.AuditUnit_Info.m_adbSeasonals[nForecastSeq % m_oAuditInfo.SeasonalLength];
+                     m_oAuditInfo.AuditUnit_Info.m_adbSeasonals[(time_seq - 1) % m_oAuditInfo.SeasonalLength];
 
                 aValue[1] = forecast_value;
 

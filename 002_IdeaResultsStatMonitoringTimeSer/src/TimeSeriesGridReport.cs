@@ -85,6 +85,8 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             // null slots and fails in the layout loop.
             fields      = new TextBox[m_ColumnCount];
             headers     = new Label[m_ColumnCount];
+            // Each run prints from the first row.
+            m_nRow      = 0;
 
             headers[0]  = Index1;
             headers[1]  = Index2;
@@ -120,7 +122,6 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
 
         private void TrendAnalysisGridReport_FetchData(object sender, FetchEventArgs eArgs)
         {
-            // m_nRow is never reset, so running the report again yields no rows.
             if (m_nRow >= m_Rows.Count)
             {
                 eArgs.EOF = true;

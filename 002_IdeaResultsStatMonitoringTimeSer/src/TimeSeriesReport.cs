@@ -71,9 +71,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
 		{
 			m_nDecimalLen = m_oAuditInfo.DecimalLength;
 
-			// Appends to the current value rather than resetting it, so the result depends on the
-			// string already held.
-			m_DecimalFormater += m_nDecimalLen.ToString();
+			m_DecimalFormater = "n" + m_nDecimalLen.ToString();
 		}
 
 		/// <summary>

@@ -76,6 +76,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 			// index past them; Columns must be set before the report runs.
 			fields = new DataDynamics.ActiveReports.TextBox[m_ColumnCount];
 			headers = new DataDynamics.ActiveReports.Label[m_ColumnCount];
+			m_nRow = 0;
 
             headers[0] = this.Index1;
             headers[1] = this.Index2;
@@ -110,8 +111,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 
 		private void TrendAnalysisGridReport_FetchData(object sender, FetchEventArgs eArgs)
 		{
-			// Setting EOF ends the report; m_nRow is never reset, so each instance prints its rows
-			// only once.
+			// Setting EOF ends the report; DataInitialize sets m_nRow back to the first row.
 			if (m_nRow >= m_Rows.Count)
 			{
 				eArgs.EOF = true;
