@@ -182,7 +182,7 @@ namespace StatMonitoringResults.Tests
             using (Host oHost = Open(Costs("DecimalLength=3")))
             {
                 oHost.Button(0).PerformClick();
-                Assert.Equal(new[] { "Variation Away from Trend Analysis", "Input File: Costs.IMD", "Field: COST", "Trend Model: 10.000 - 1.50*t",
+                Assert.Equal(new[] { "Variation Away from Trend Analysis", "Input File: Costs.IMD", "Field: COST", "Trend Model: 10.000 - 1.500*t",
                                      "Forecast Start: 3", "Forecasts: 2 MAPE: 4.567", "Time Start Value: 5", "Time Increment: 2",
                                      "Period Sample + Forecast", "11 7.000", "13 6.000" },
                              Host.Lines(oHost.Print()));

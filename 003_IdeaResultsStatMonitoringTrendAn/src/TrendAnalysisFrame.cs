@@ -272,8 +272,8 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
             string oszFormat = "n";
             oszFormat += m_objAuditInfo.DecimalLength.ToString();
 
-            // The intercept uses the result's decimal length, but the slope is always shown with
-            // two decimals.
+            // The intercept uses the result's decimal length, and the slope too when it is above
+            // two; otherwise the slope is shown with two decimals.
             TrendModel.Text = m_objAuditInfo.AuditUnit_Info.m_adbTrendLineCoeff[0].ToString(oszFormat);
 
             double temp = m_objAuditInfo.AuditUnit_Info.m_adbTrendLineCoeff[1];
@@ -287,7 +287,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
                 temp = Math.Abs(temp);
             }
 
-            TrendModel.Text += temp.ToString("n2") + " * t";
+            TrendModel.Text += temp.ToString(m_objAuditInfo.DecimalLength > 2 ? oszFormat : "n2") + " * t";
         }
 
         private void UpdateMAPEValue()

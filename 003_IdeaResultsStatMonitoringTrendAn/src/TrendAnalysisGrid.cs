@@ -133,7 +133,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
                         formatString += tmps;
 					}
 					else
-						formatString = "###,###,###,###";
+						formatString = "###,###,###,##0";
 				}
 
                 column.DefaultCellStyle.Format = formatString;

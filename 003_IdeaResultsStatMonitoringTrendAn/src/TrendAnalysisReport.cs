@@ -45,12 +45,12 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 
         /// <summary>
         /// Appends the audit's decimal length to "n", so a length of 3 gives "n3". Needs Audit_Info
-        /// set first, and calling it twice appends again ("n33").
+        /// set first.
         /// </summary>
         public void SetupDecimalFormater()
         {
             this.m_DecimalLen = this.m_AuditInfo.DecimalLength;
-            this.m_DecimalFormater += this.m_DecimalLen.ToString();
+            this.m_DecimalFormater = "n" + this.m_DecimalLen.ToString();
         }
    
         private int m_DecimalLen;
@@ -94,8 +94,8 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
         {
             FieldName.Text = m_AuditInfo.FieldName;
 
-            // The constant term uses the configured decimal format, while the slope below is
-            // always formatted with two decimals.
+            // The constant term uses the configured decimal format, and the slope below too when it
+            // has more than two decimals; otherwise the slope keeps two.
             TrendModel.Text = m_AuditInfo.AuditUnit_Info.m_adbTrendLineCoeff[0].ToString(this.m_DecimalFormater);
             double temp = m_AuditInfo.AuditUnit_Info.m_adbTrendLineCoeff[1];
             // A negative slope is shown as " - " with its absolute value, so -1.5 prints as "12.00
@@ -107,7 +107,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
                 TrendModel.Text += " - ";
                 temp = Math.Abs(temp);
             }
-            TrendModel.Text = TrendModel.Text + temp.ToString("n2") + "*t";
+            TrendModel.Text = TrendModel.Text + temp.ToString(m_DecimalLen > 2 ? m_DecimalFormater : "n2") + "*t";
 
             // Without a forecast both forecast fields show the not-applied resource text instead
             // of numbers.
