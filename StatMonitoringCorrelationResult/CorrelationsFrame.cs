@@ -189,10 +189,10 @@ namespace Idea.Results.StatMonitoringCorrelationResult
         private void SetupLabels()
         {
             correlationLabel.Text = m_aszVariableNames[0];
-            for (int m_aszVariableName = 1; m_aszVariableName < m_ncorrelationLabelCount-1; ++m_aszVariableName)
+            for (int i = 1; i < m_ncorrelationLabelCount-1; ++i)
             {
                 correlationLabel.Text += ", ";
-                correlationLabel.Text += m_aszVariableNames[m_aszVariableName];
+                correlationLabel.Text += m_aszVariableNames[i];
             }
             correlationLabel.Text += ", ";
             correlationLabel.Text += m_aszVariableNames[m_ncorrelationLabelCount - 1];

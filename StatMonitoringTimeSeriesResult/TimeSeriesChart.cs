@@ -168,7 +168,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             }
 
 
-            long Temp = 0;
+            long nLabelValue = 0;
 
             // The forecast position carries on from the last actual point, so the seasonal
             // factors keep their phase.
@@ -178,11 +178,11 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             {
                 // The running label value. For example, a start of 11 and an increment of 1 give
                 // 11, 12, 13.
-                Temp = nStart + i * nIncrement;
+                nLabelValue = nStart + i * nIncrement;
 
                 if (eTimeScale == enTIMESCALE.TIMESCALE_NONE)
                 {
-                    this.chart1.AxisX.Labels[i] = Temp.ToString();
+                    this.chart1.AxisX.Labels[i] = nLabelValue.ToString();
                 }
                 else if (eTimeScale == enTIMESCALE.TIMESCALE_CALENDAR)
                 {
@@ -201,28 +201,28 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
                         case enCALENDAR.CALENDAR_MONTHS:
                             // Wraps into the range 1 to 12, with 0 shown as 12. For example, 11,
                             // 12, 13 become 11, 12, 1.
-                            Temp %= 12;
-                            Temp = Temp == 0 ? 12 : Temp;
-                            this.chart1.AxisX.Labels[i] = Temp.ToString();
+                            nLabelValue %= 12;
+                            nLabelValue = nLabelValue == 0 ? 12 : nLabelValue;
+                            this.chart1.AxisX.Labels[i] = nLabelValue.ToString();
                             break;
 
                         case enCALENDAR.CALENDAR_4WEEKMONTHS:
                             // Wraps into the range 1 to 13, with 0 shown as 13.
-                            Temp %= 13;
-                            Temp = Temp == 0 ? 13 : Temp;
-                            this.chart1.AxisX.Labels[i] = Temp.ToString();
+                            nLabelValue %= 13;
+                            nLabelValue = nLabelValue == 0 ? 13 : nLabelValue;
+                            this.chart1.AxisX.Labels[i] = nLabelValue.ToString();
                             break;
 
                         case enCALENDAR.CALENDAR_QUARTERS:
                             // Wraps into the range 1 to 4, with 0 shown as 4.
-                            Temp %= 4;
-                            Temp = Temp == 0 ? 4 : Temp;
-                            this.chart1.AxisX.Labels[i] = Temp.ToString();
+                            nLabelValue %= 4;
+                            nLabelValue = nLabelValue == 0 ? 4 : nLabelValue;
+                            this.chart1.AxisX.Labels[i] = nLabelValue.ToString();
                             break;
 
                         case enCALENDAR.CALENDAR_YEARS:
-                            Temp = nStart + i * nIncrement;
-                            this.chart1.AxisX.Labels[i] = Temp.ToString();
+                            nLabelValue = nStart + i * nIncrement;
+                            this.chart1.AxisX.Labels[i] = nLabelValue.ToString();
                             break;
                     }
                 }
@@ -235,21 +235,21 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
                         case enCLOCK.CLOCK_HOURS:
                             // Wraps into the range 1 to 24, with 0 shown as 24. Minutes and
                             // seconds below wrap at 60 in the same way.
-                            Temp %= 24;
-                            Temp = Temp == 0 ? 24 : Temp;
-                            this.chart1.AxisX.Labels[i] = Temp.ToString();
+                            nLabelValue %= 24;
+                            nLabelValue = nLabelValue == 0 ? 24 : nLabelValue;
+                            this.chart1.AxisX.Labels[i] = nLabelValue.ToString();
                             break;
 
                         case enCLOCK.CLOCK_MINUTES:
-                            Temp %= 60;
-                            Temp = Temp == 0 ? 60 : Temp;
-                            this.chart1.AxisX.Labels[i] = Temp.ToString();
+                            nLabelValue %= 60;
+                            nLabelValue = nLabelValue == 0 ? 60 : nLabelValue;
+                            this.chart1.AxisX.Labels[i] = nLabelValue.ToString();
                             break;
 
                         case enCLOCK.CLOCK_SECONDS:
-                            Temp %= 60;
-                            Temp = Temp == 0 ? 60 : Temp;
-                            this.chart1.AxisX.Labels[i] = Temp.ToString();
+                            nLabelValue %= 60;
+                            nLabelValue = nLabelValue == 0 ? 60 : nLabelValue;
+                            this.chart1.AxisX.Labels[i] = nLabelValue.ToString();
                             break;
                     }
                 }
@@ -352,19 +352,19 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             //extract the record of Serires 0.
             ospTimeSeriesResultCtrl.ExtractRecord(oEquation, oszDBName, 1);
             
-            IdeaCommonComponents.PreviewDatabase od = new IdeaCommonComponents.PreviewDatabase();
+            IdeaCommonComponents.PreviewDatabase oPreviewDatabase = new IdeaCommonComponents.PreviewDatabase();
 
-            od.DbName = oszDBName;
+            oPreviewDatabase.DbName = oszDBName;
 
-            od.Caption = Idea.Results.StatMonitoringTimeSeriesResult.Properties.Resources.PREVIEW_RECORD;
+            oPreviewDatabase.Caption = Idea.Results.StatMonitoringTimeSeriesResult.Properties.Resources.PREVIEW_RECORD;
 
 
-            if (od.Show())
+            if (oPreviewDatabase.Show())
             {
                 // The hard cast requires the control to sit directly inside a FrameBase. Any other
                 // parent throws InvalidCastException.
                 IdeaCommonComponents.FrameBase ofbFrame = (IdeaCommonComponents.FrameBase)(object)this.Parent;
-                ofbFrame.NotifyClientSiteOfNewDatabase(od.DbName);
+                ofbFrame.NotifyClientSiteOfNewDatabase(oPreviewDatabase.DbName);
             }
         }
 

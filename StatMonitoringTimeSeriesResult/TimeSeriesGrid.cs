@@ -133,11 +133,11 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
                         // leading 1, for the format "###,###,###,##0.000". Lengths of 10 or more
                         // overflow int.
                         int num = (int)Math.Pow(10, (double)(m_oAuditInfo.DecimalLength));
-                        string rialto = num.ToString();
-                        rialto = rialto.Substring(1);
+                        string szZeros = num.ToString();
+                        szZeros = szZeros.Substring(1);
 
                         szDisplayZeros = "###,###,###,##0.";
-                        szDisplayZeros += rialto;
+                        szDisplayZeros += szZeros;
                     }
                     else
                     {

@@ -79,7 +79,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
         }
 
 
-        private void TrendAnalysisGridReport_DataInitialize(object sender, EventArgs e)
+        private void TimeSeriesGridReport_DataInitialize(object sender, EventArgs e)
         {
             // Only two header and field controls exist, so more than two printed columns leaves
             // null slots and fails in the layout loop.
@@ -102,12 +102,12 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
 
             // Walks the columns by index, as FetchData reads the cells (Mono leaves GetFirstColumn
             // and GetNextColumn unimplemented).
-            DataGridViewColumn columns = m_Columns[0];
+            DataGridViewColumn column = m_Columns[0];
             for (int i = 0; i < m_ColumnCount; ++i)
             {
                 headers[i].Visible      = true;
-                headers[i].Text         = columns.HeaderText;
-                headers[i].Width        = fWidthPerCol * columns.FillWeight;
+                headers[i].Text         = column.HeaderText;
+                headers[i].Width        = fWidthPerCol * column.FillWeight;
                 headers[i].Left         = fStartPos;
 
                 fields[i].Visible       = true;
@@ -116,11 +116,11 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
 
                 fStartPos += headers[i].Width;
 
-                columns = m_Columns[i + 1];
+                column = m_Columns[i + 1];
             }
         }
 
-        private void TrendAnalysisGridReport_FetchData(object sender, FetchEventArgs eArgs)
+        private void TimeSeriesGridReport_FetchData(object sender, FetchEventArgs eArgs)
         {
             if (m_nRow >= m_Rows.Count)
             {
@@ -298,8 +298,8 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             this.Sections.Add(this.groupHeader1);
             this.Sections.Add(this.detail);
             this.Sections.Add(this.groupFooter1);
-            this.FetchData += new DataDynamics.ActiveReports.ActiveReport3.FetchEventHandler(this.TrendAnalysisGridReport_FetchData);
-            this.DataInitialize += new System.EventHandler(this.TrendAnalysisGridReport_DataInitialize);
+            this.FetchData += new DataDynamics.ActiveReports.ActiveReport3.FetchEventHandler(this.TimeSeriesGridReport_FetchData);
+            this.DataInitialize += new System.EventHandler(this.TimeSeriesGridReport_DataInitialize);
             ((System.ComponentModel.ISupportInitialize)(this.Field1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Index1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Index2)).EndInit();

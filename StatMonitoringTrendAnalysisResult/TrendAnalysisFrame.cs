@@ -276,18 +276,18 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
             // two; otherwise the slope is shown with two decimals.
             TrendModel.Text = m_objAuditInfo.AuditUnit_Info.m_adbTrendLineCoeff[0].ToString(oszFormat);
 
-            double temp = m_objAuditInfo.AuditUnit_Info.m_adbTrendLineCoeff[1];
+            double dbSlope = m_objAuditInfo.AuditUnit_Info.m_adbTrendLineCoeff[1];
             // The sign is written separately so a negative slope reads as subtraction. For
             // example, 10 and -3.5 with DecimalLength 2 give "10.00 - 3.50 * t", not "+ -3.50".
-            if (temp >= 0)
+            if (dbSlope >= 0)
                 TrendModel.Text += " + ";
             else
             {
                 TrendModel.Text += " - ";
-                temp = Math.Abs(temp);
+                dbSlope = Math.Abs(dbSlope);
             }
 
-            TrendModel.Text += temp.ToString(m_objAuditInfo.DecimalLength > 2 ? oszFormat : "n2") + " * t";
+            TrendModel.Text += dbSlope.ToString(m_objAuditInfo.DecimalLength > 2 ? oszFormat : "n2") + " * t";
         }
 
         private void UpdateMAPEValue()

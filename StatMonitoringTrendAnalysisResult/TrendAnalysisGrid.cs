@@ -126,11 +126,11 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
                         // DecimalLength 3 gives 1000, then "000", so the format is
                         // "###,###,###,##0.000".
                         int multiple = (int)(Math.Pow(10, m_oAuditInfo.DecimalLength));
-                        String tmps;
-                        tmps = multiple.ToString();
-                        tmps = tmps.Substring(1);
+                        String zeros;
+                        zeros = multiple.ToString();
+                        zeros = zeros.Substring(1);
                         formatString = "###,###,###,##0.";
-                        formatString += tmps;
+                        formatString += zeros;
 					}
 					else
 						formatString = "###,###,###,##0";

@@ -86,8 +86,8 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 	
 			// Each column gets its share of print width scaled by its fill weight, e.g. 7.5 / 2 =
 			// 3.75, then 3.75 * 0.2 = 0.75 for the period column.
-			float nWidth2 = this.PrintWidth / m_ColumnCount;
-			float nLeft2 = 0;    
+			float fWidthPerCol = this.PrintWidth / m_ColumnCount;
+			float fStartPos = 0;    
 			// Columns are walked by index (Mono leaves GetFirstColumn and GetNextColumn unimplemented).
 			DataGridViewColumn	column = m_Columns[0];
 
@@ -95,14 +95,14 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 			{
 				headers[i].Visible=true;
 				headers[i].Text = column.HeaderText;
-				headers[i].Width = nWidth2 * column.FillWeight;
-				headers[i].Left = nLeft2; 
+				headers[i].Width = fWidthPerCol * column.FillWeight;
+				headers[i].Left = fStartPos; 
 		
 				fields[i].Visible = true;
 				fields[i].Width = headers[i].Width;
-				fields[i].Left = nLeft2;
+				fields[i].Left = fStartPos;
 
-				nLeft2 = nLeft2 + headers[i].Width;
+				fStartPos = fStartPos + headers[i].Width;
 
 				column = m_Columns[i + 1];
 			}

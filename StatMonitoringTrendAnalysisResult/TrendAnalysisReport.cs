@@ -97,17 +97,17 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
             // The constant term uses the configured decimal format, and the slope below too when it
             // has more than two decimals; otherwise the slope keeps two.
             TrendModel.Text = m_AuditInfo.AuditUnit_Info.m_adbTrendLineCoeff[0].ToString(this.m_DecimalFormater);
-            double temp = m_AuditInfo.AuditUnit_Info.m_adbTrendLineCoeff[1];
+            double dbSlope = m_AuditInfo.AuditUnit_Info.m_adbTrendLineCoeff[1];
             // A negative slope is shown as " - " with its absolute value, so -1.5 prints as "12.00
             // - 1.50*t" rather than "+-1.50"; a zero slope takes the "+" branch.
-            if (temp >= 0)
+            if (dbSlope >= 0)
                 TrendModel.Text += "+";
             else
             {
                 TrendModel.Text += " - ";
-                temp = Math.Abs(temp);
+                dbSlope = Math.Abs(dbSlope);
             }
-            TrendModel.Text = TrendModel.Text + temp.ToString(m_DecimalLen > 2 ? m_DecimalFormater : "n2") + "*t";
+            TrendModel.Text = TrendModel.Text + dbSlope.ToString(m_DecimalLen > 2 ? m_DecimalFormater : "n2") + "*t";
 
             // Without a forecast both forecast fields show the not-applied resource text instead
             // of numbers.

@@ -21,7 +21,7 @@ namespace StatMonitoringResults.Tests
         };
 
         [Fact]
-        public void C1_MatrixResultShowsFieldsLowerHalfAndNotApplied()
+        public void MatrixResultShowsFieldsLowerHalfAndNotApplied()
         {
             using (Host oHost = Open(m_aszThreeFields))
             {
@@ -40,7 +40,7 @@ namespace StatMonitoringResults.Tests
         }
 
         [Fact]
-        public void C2_AuditUnitResultShowsARowPerUnit()
+        public void AuditUnitResultShowsARowPerUnit()
         {
             using (Host oHost = Open("SelectAuditField=True", "GetCorrelationFieldNames=A|B",
                                      "GetCorrelationValues=0.5;-2", "GetAddAuditUnits=North;South"))
@@ -56,7 +56,7 @@ namespace StatMonitoringResults.Tests
         }
 
         [Fact]
-        public void C3_SwitchShowsCorrelationsByRankAndBack()
+        public void SwitchShowsCorrelationsByRankAndBack()
         {
             using (Host oHost = Open("SelectAuditField=True", "GetCorrelationFieldNames=A|B",
                                      "GetCorrelationValues=0.5;-2;-0.25", "GetAddAuditUnits=N;S;E"))
@@ -82,7 +82,7 @@ namespace StatMonitoringResults.Tests
         }
 
         [Fact]
-        public void C4_PrintShowsFieldsAndTheGridOrTheChartOnScreen()
+        public void PrintShowsFieldsAndTheGridOrTheChartOnScreen()
         {
             using (Host oHost = Open(m_aszThreeFields))
             {

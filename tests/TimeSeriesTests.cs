@@ -57,7 +57,7 @@ namespace StatMonitoringResults.Tests
         }
 
         [Fact]
-        public void T1_ResultShowsSettingsMapeAndActualFittedForecastSeries()
+        public void ResultShowsSettingsMapeAndActualFittedForecastSeries()
         {
             using (Host oHost = Open(Quarterly()))
             {
@@ -83,7 +83,7 @@ namespace StatMonitoringResults.Tests
         }
 
         [Fact]
-        public void T2_SwitchShowsTheForecastGridAndBack()
+        public void SwitchShowsTheForecastGridAndBack()
         {
             using (Host oHost = Open(Quarterly()))
             {
@@ -105,7 +105,7 @@ namespace StatMonitoringResults.Tests
         }
 
         [Fact]
-        public void T3_ChoosingAnAuditUnitReloadsMapeGridAndChart()
+        public void ChoosingAnAuditUnitReloadsMapeGridAndChart()
         {
             using (Host oHost = Open(Quarterly(m_aszAudit)))
             {
@@ -159,7 +159,7 @@ namespace StatMonitoringResults.Tests
         }
     
         [Fact]
-        public void T4_ClickingAnActualPointExtractsItsRecordIntoANewDatabase()
+        public void ClickingAnActualPointExtractsItsRecordIntoANewDatabase()
         {
             using (Host oHost = Open(Quarterly(m_aszAudit)))
             {
@@ -189,7 +189,7 @@ namespace StatMonitoringResults.Tests
         }
 
         [Fact]
-        public void T5_PrintShowsSettingsAndTheForecastGridOrTheChart()
+        public void PrintShowsSettingsAndTheForecastGridOrTheChart()
         {
             using (Host oHost = Open(Quarterly(m_aszAudit)))
             {

@@ -57,7 +57,7 @@ namespace StatMonitoringResults.Tests
         }
 
         [Fact]
-        public void A1_ResultShowsModelForecastSettingsAndFourSeries()
+        public void ResultShowsModelForecastSettingsAndFourSeries()
         {
             using (Host oHost = Open(Costs()))
             {
@@ -76,7 +76,7 @@ namespace StatMonitoringResults.Tests
         }
 
         [Fact]
-        public void A2_SwitchShowsTheForecastGrid()
+        public void SwitchShowsTheForecastGrid()
         {
             using (Host oHost = Open(Costs()))
             {
@@ -91,7 +91,7 @@ namespace StatMonitoringResults.Tests
         }
 
         [Fact]
-        public void A3_ChoosingAnAuditUnitReloadsModelMapeGridAndChart()
+        public void ChoosingAnAuditUnitReloadsModelMapeGridAndChart()
         {
             using (Host oHost = Open(Costs(m_aszAudit)))
             {
@@ -151,7 +151,7 @@ namespace StatMonitoringResults.Tests
         [Theory]
         [InlineData(0)]
         [InlineData(3)]
-        public void A4_ClickingASampleOrReferencePointExtractsItsRecord(int nSeries)
+        public void ClickingASampleOrReferencePointExtractsItsRecord(int nSeries)
         {
             using (Host oHost = Open(Costs(m_aszAudit)))
             {
@@ -177,7 +177,7 @@ namespace StatMonitoringResults.Tests
         }
 
         [Fact]
-        public void A5_PrintShowsModelSettingsAndTheForecastGrid()
+        public void PrintShowsModelSettingsAndTheForecastGrid()
         {
             using (Host oHost = Open(Costs("DecimalLength=3")))
             {
