@@ -3,14 +3,11 @@ using StatMonitoringTimeSeriesLib;
 namespace Idea.Results.StatMonitoringTimeSeriesResult
 {
     /// <summary>
-    /// Summary description for AuditInfo.
+    /// Holds the settings one chart is drawn from: field names, scale, season and forecast
+    /// count, plus the selected unit's fitted results.
     /// </summary>
     public sealed class AuditInfo
     {
-        /// <summary>
-        /// Holds the settings one chart is drawn from: field names, scale, season and forecast
-        /// count, plus the selected unit's fitted results.
-        /// </summary>
         string m_oszFieldName;
         string m_oszAuditFieldName;
         /// <summary>
