@@ -215,7 +215,7 @@ namespace Idea.Results.StatMonitoringCorrelationResult
 
             // As in SetupDataGridColumnHeaders, the headers count as set only when the count is at
             // least 2.
-            bColumnsAreSet = (m_ncorrelationLabelCount - 1) > 0 ? true : false;
+            bColumnsAreSet = (m_ncorrelationLabelCount - 1) > 0;
             return bColumnsAreSet;
         }
         //this method loads the data in the grid for report
@@ -432,7 +432,6 @@ namespace Idea.Results.StatMonitoringCorrelationResult
         {
             bool bColumnsAreSet = true;
             DataGridViewColumn objDgvColumns;
-            string str = "##0.000";
             //compute the max possible width * 2
             int i = m_ncorrelationLabelCount - 1;
             double dblPercentageLeft = (2 * i - 1);
@@ -461,13 +460,13 @@ namespace Idea.Results.StatMonitoringCorrelationResult
                 objDgvColumns.Resizable = DataGridViewTriState.True;
                 objDgvColumns.SortMode = DataGridViewColumnSortMode.NotSortable;
                 objDgvColumns.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                objDgvColumns.DefaultCellStyle.Format = str;
+                objDgvColumns.DefaultCellStyle.Format = "##0.000";
                 this.dataGridView1.Columns.Add(objDgvColumns);
             }
 
             // Needs at least one variable column. A count of 1 makes 2i-1 equal 1, but the method
             // then reports failure.
-            bColumnsAreSet = (m_ncorrelationLabelCount - 1) > 0 ? true : false;
+            bColumnsAreSet = (m_ncorrelationLabelCount - 1) > 0;
             return bColumnsAreSet;
         }
         

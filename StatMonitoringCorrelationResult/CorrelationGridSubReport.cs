@@ -83,8 +83,8 @@ namespace Idea.Results.StatMonitoringCorrelationResult
                     tb.Alignment = DataDynamics.ActiveReports.TextAlignment.Center;
                 }
                 tb.DistinctField = null;
-                tb.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                tb.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+                tb.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+                tb.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
                 tb.Name = "TextBox" + i.ToString();
                 // Row 0 supplies the initial text, so Rows must hold the header row; an empty
                 // collection throws here.

@@ -55,8 +55,7 @@ namespace Idea.Results.StatMonitoringCorrelationResult
                         (COMMONIDEACONTROLSLib.IVBCollection)oCorrInfoVariables.GetAt(nElement);
                     for (int nVariables = 0; nVariables < oCorrVariables.Count; ++nVariables)
                     {
-                        object temp = oCorrVariables.GetAt(nVariables);
-                        m_aszVariableNames[nIndex] = temp.ToString();
+                        m_aszVariableNames[nIndex] = oCorrVariables.GetAt(nVariables).ToString();
                         nIndex += 1;
                     }
                 }
@@ -98,8 +97,7 @@ namespace Idea.Results.StatMonitoringCorrelationResult
                     string[] sResults = new string[recordsCount];
                     for (int value = 0; value < sCorrValues.Count; ++value)
                     {
-                        object temp = sCorrValues.GetAt(value);
-                        sResults[index] = temp.ToString();
+                        sResults[index] = sCorrValues.GetAt(value).ToString();
                         index += 1;
                     }
 
@@ -122,8 +120,7 @@ namespace Idea.Results.StatMonitoringCorrelationResult
                     index = 0;
                     for (int value = 0; value < sAddAuditValues.Count; ++value)
                     {
-                        object temp = sAddAuditValues.GetAt(value);
-                        sAddAuditResultsValues[index] = temp.ToString();
+                        sAddAuditResultsValues[index] = sAddAuditValues.GetAt(value).ToString();
                         index += 1;
                     }
 

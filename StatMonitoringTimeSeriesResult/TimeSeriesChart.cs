@@ -86,9 +86,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             }
             else if (eTimeScale == enTIMESCALE.TIMESCALE_CALENDAR)
             {
-                enCALENDAR eXCalendar = eCalendar;
-
-                switch (eXCalendar)
+                switch (eCalendar)
                 {
                     case enCALENDAR.CALENDAR_DAYS:
                         this.chart1.AxisX.Title.Text = Idea.Results.StatMonitoringTimeSeriesResult.Properties.Resources.X_Day;
@@ -109,9 +107,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             }
             else if (eTimeScale == enTIMESCALE.TIMESCALE_CLOCK)
             {
-                enCLOCK eXClock = eClock;
-
-                switch (eXClock)
+                switch (eClock)
                 {
                     case enCLOCK.CLOCK_HOURS:
                         this.chart1.AxisX.Title.Text = Idea.Results.StatMonitoringTimeSeriesResult.Properties.Resources.X_Hour;
@@ -142,7 +138,6 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             // 8 and so on.
             oAxisX.Step = m_oAuditInfo.SeasonalLength;
             oAxisX.Grids.Major.Visible = true;
-            oAxisX.Grids.Major.Style = System.Drawing.Drawing2D.DashStyle.Dot;
             oAxisX.Grids.Major.Style = System.Drawing.Drawing2D.DashStyle.Solid;
             oAxisX.Grids.Major.Color = Color.Green;
             oAxisX.Grids.Major.Width = 1;
@@ -152,7 +147,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             int nStart = m_oAuditInfo.TimeScaleStartValue;
             int nIncrement = m_oAuditInfo.TimeScaleIncrement;
 
-            this.chart1.Data.Points = System.Convert.ToInt32(nDataNum);
+            this.chart1.Data.Points = nDataNum;
             this.chart1.Data.Series = m_nNumSeries;
 
             this.chart1.Series[0].Text = Idea.Results.StatMonitoringTimeSeriesResult.Properties.Resources.ActualData;
@@ -186,9 +181,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
                 }
                 else if (eTimeScale == enTIMESCALE.TIMESCALE_CALENDAR)
                 {
-                    enCALENDAR eXCalendar = eCalendar;
-
-                    switch (eXCalendar)
+                    switch (eCalendar)
                     {
                         case enCALENDAR.CALENDAR_DAYS:
                             // The first point shows the start day itself. Later points move
@@ -228,9 +221,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
                 }
                 else if (eTimeScale == enTIMESCALE.TIMESCALE_CLOCK)
                 {
-                    enCLOCK eXClock = eClock;
-
-                    switch (eXClock)
+                    switch (eClock)
                     {
                         case enCLOCK.CLOCK_HOURS:
                             // Wraps into the range 1 to 24, with 0 shown as 24. Minutes and
@@ -256,7 +247,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
 
                 if (i < nActualDataLength)
                 {
-                    this.chart1.Data[0, i] = System.Convert.ToDouble(m_oAuditInfo.AuditUnit_Info.m_adbRealData[i]);
+                    this.chart1.Data[0, i] = m_oAuditInfo.AuditUnit_Info.m_adbRealData[i];
 
                     // Fitted value = (a + b·t) × seasonal factor, where t is the 1-based point
                     // number. For example, a=100, b=2, i=5 and factor 1.1 give (100 + 12) × 1.1 =
@@ -363,7 +354,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             {
                 // The hard cast requires the control to sit directly inside a FrameBase. Any other
                 // parent throws InvalidCastException.
-                IdeaCommonComponents.FrameBase ofbFrame = (IdeaCommonComponents.FrameBase)(object)this.Parent;
+                IdeaCommonComponents.FrameBase ofbFrame = (IdeaCommonComponents.FrameBase)this.Parent;
                 ofbFrame.NotifyClientSiteOfNewDatabase(oPreviewDatabase.DbName);
             }
         }

@@ -59,7 +59,6 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             m_objAuditInfo.TimeScaleIncrement = (int)m_ospTimeSeriesResultCtrl.TimeIncrementValue;
             ObjectCollection ospObjectColl = null;
             IVBCollection ospBucket = null;
-            object ospItem =null;
             int nSize = 0;
 
             m_objAuditInfo.IsAuditSelField = Convert.ToBoolean(m_ospTimeSeriesResultCtrl.IsAuditingSelField);
@@ -69,52 +68,48 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
                 m_objAuditInfo.IsAuditAllUnits = Convert.ToBoolean(m_ospTimeSeriesResultCtrl.IsAuditingAllUnits);
 
                 ospObjectColl = (ObjectCollection)m_ospTimeSeriesResultCtrl.GetObjectColl(enOBJECTSCOLL.enOBJECTSCOLL_AUDITUNITNAMES);
-                ospBucket = (IVBCollection)((IObjectCollection)ospObjectColl).GetAt(0);
+                ospBucket = (IVBCollection)ospObjectColl.GetAt(0);
                 nSize = ospBucket.Count;
                 m_objAuditInfo.AuditUnitNames = new String[nSize];
 
                 for (int i = 0; i < nSize; i++)
                 {
-                    ospItem = ospBucket.GetAt(i);
-                    m_objAuditInfo.AuditUnitNames[i] = ospItem.ToString();
+                    m_objAuditInfo.AuditUnitNames[i] = ospBucket.GetAt(i).ToString();
                 }
             }
             else
             {
                 m_objAuditUnitInfo.m_dbMAPE = (double)m_ospTimeSeriesResultCtrl.MAPE;
                 ospObjectColl = (ObjectCollection)m_ospTimeSeriesResultCtrl.GetObjectColl(enOBJECTSCOLL.enOBJECTSCOLL_SEASONALS);
-                ospBucket = (IVBCollection)((IObjectCollection)ospObjectColl).GetAt(0);
+                ospBucket = (IVBCollection)ospObjectColl.GetAt(0);
                 nSize = ospBucket.Count;
                 m_objAuditUnitInfo.m_adbSeasonals = new double[nSize];
 
                 for (int i = 0; i < nSize; i++)
                 {
-                    ospItem = ospBucket.GetAt(i);
-                    m_objAuditUnitInfo.m_adbSeasonals[i] = Convert.ToDouble(ospItem);
+                    m_objAuditUnitInfo.m_adbSeasonals[i] = Convert.ToDouble(ospBucket.GetAt(i));
 
                 }
 
                 ospObjectColl = (ObjectCollection)m_ospTimeSeriesResultCtrl.GetObjectColl(enOBJECTSCOLL.enOBJECTSCOLL_REALDATA);
-                ospBucket = (IVBCollection)((IObjectCollection)ospObjectColl).GetAt(0);
+                ospBucket = (IVBCollection)ospObjectColl.GetAt(0);
                 nSize = ospBucket.Count;
                 m_objAuditUnitInfo.m_adbRealData = new double[nSize];
 
                 for (int i = 0; i < nSize; i++)
                 {
-                    ospItem = ospBucket.GetAt(i);
-                    m_objAuditUnitInfo.m_adbRealData[i] = Convert.ToDouble(ospItem);
+                    m_objAuditUnitInfo.m_adbRealData[i] = Convert.ToDouble(ospBucket.GetAt(i));
 
                 }
 
                 ospObjectColl = (ObjectCollection)m_ospTimeSeriesResultCtrl.GetObjectColl(enOBJECTSCOLL.enOBJECTSCOLL_DSTRENDLINEEEF);
-                ospBucket = (IVBCollection)((IObjectCollection)ospObjectColl).GetAt(0);
+                ospBucket = (IVBCollection)ospObjectColl.GetAt(0);
                 nSize = ospBucket.Count;
                 m_objAuditUnitInfo.m_adbDSTrendLineCoeff= new double[nSize];
 
                 for (int i = 0; i < nSize; i++)
                 {
-                    ospItem = ospBucket.GetAt(i);
-                    m_objAuditUnitInfo.m_adbDSTrendLineCoeff[i] = Convert.ToDouble(ospItem);
+                    m_objAuditUnitInfo.m_adbDSTrendLineCoeff[i] = Convert.ToDouble(ospBucket.GetAt(i));
 
                 }
 
@@ -271,14 +266,14 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
             int nObjectSize = 0;
 
             ospObjectColl = (ObjectCollection)m_ospTimeSeriesResultCtrl.GetAuditUnitObjectColl(_oszAuditUnitName);
-            ospBucket = (IVBCollection)((IObjectCollection)ospObjectColl).GetAt(0);
+            ospBucket = (IVBCollection)ospObjectColl.GetAt(0);
             nObjectSize = ospBucket.Count;
 
             m_objAuditUnitInfo.m_adbDSTrendLineCoeff = new double[5];
             m_objAuditUnitInfo.m_adbSeasonals = new double[m_objAuditInfo.SeasonalLength];
             // Seasonals begin right after the MAPE slot, so this start equals TrendLineCoeffEnd +
             // 1.
-            int nSeasonalsPos = 6;
+            int nSeasonalsPos = (int)enSERIALIATIONORDER.MAPEEnd;
 
             // From here on this value is one past the last seasonal slot, which is also where the
             // data vector length is stored.

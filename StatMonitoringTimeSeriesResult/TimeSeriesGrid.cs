@@ -132,7 +132,7 @@ namespace Idea.Results.StatMonitoringTimeSeriesResult
                         // Example: DecimalLength 3 gives 1000, then "000" after dropping the
                         // leading 1, for the format "###,###,###,##0.000". Lengths of 10 or more
                         // overflow int.
-                        int num = (int)Math.Pow(10, (double)(m_oAuditInfo.DecimalLength));
+                        int num = (int)Math.Pow(10, m_oAuditInfo.DecimalLength);
                         string szZeros = num.ToString();
                         szZeros = szZeros.Substring(1);
 

@@ -152,15 +152,15 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
             int nDataLen = this.m_oAuditInfo.AuditUnit_Info.m_adbRealData.Length;      // data length 
             // The chart's point count is the larger of the sample count and the forecast end, so
             // forecasts may extend past the last sample.
-            int nForecastStart = Convert.ToInt32(this.m_oAuditInfo.ForecastStartPos);  // forecast start position
-            int nForecastEnd = nForecastStart + Convert.ToInt32(this.m_oAuditInfo.ForecastNum); // forecast end position
+            int nForecastStart = this.m_oAuditInfo.ForecastStartPos;  // forecast start position
+            int nForecastEnd = nForecastStart + this.m_oAuditInfo.ForecastNum; // forecast end position
             // for points
             int nPoints = nForecastEnd;
             if (nPoints < nDataLen)
             {
                 nPoints = nDataLen;
             }
-            this.chart1.Data.Points = Convert.ToInt32(nPoints);
+            this.chart1.Data.Points = nPoints;
 
             int nTimeScaleStartValue = this.m_oAuditInfo.TimeScaleStartValue;
             int nTimeScaleIncrement = this.m_oAuditInfo.TimeScaleIncrement;

@@ -105,10 +105,8 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
                 // forecasts at 1.
                 objColl = (ObjectCollection)m_oITrendAnaResultCtrl.GetForecastInfo();
                 vbColl = (IVBCollection)objColl.GetAt(0);
-                obj = vbColl.GetAt(0);
-                m_objAuditInfo.ForecastStartPos = Convert.ToInt32(obj);
-                obj = vbColl.GetAt(1);
-                m_objAuditInfo.ForecastNum = Convert.ToInt32(obj);
+                m_objAuditInfo.ForecastStartPos = Convert.ToInt32(vbColl.GetAt(0));
+                m_objAuditInfo.ForecastNum = Convert.ToInt32(vbColl.GetAt(1));
             }
 
 
@@ -120,10 +118,8 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
             // The time scale collection holds the start value at 0 and the increment at 1.
             objColl = (ObjectCollection)m_oITrendAnaResultCtrl.TimeStartIncrementInfo();
             vbColl = (IVBCollection)objColl.GetAt(0);
-            obj = vbColl.GetAt(0);
-            m_objAuditInfo.TimeScaleStartValue = Convert.ToInt32(obj);
-            obj = vbColl.GetAt(1);
-            m_objAuditInfo.TimeScaleIncrement = Convert.ToInt32(obj);
+            m_objAuditInfo.TimeScaleStartValue = Convert.ToInt32(vbColl.GetAt(0));
+            m_objAuditInfo.TimeScaleIncrement = Convert.ToInt32(vbColl.GetAt(1));
 
             //get the audit units of the field
             m_objAuditInfo.IsAuditSelField = Convert.ToBoolean(m_oITrendAnaResultCtrl.IsAuditingSelField);
@@ -139,8 +135,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
                 string[] oszUnitNames = new string[nVBCollSize];
                 for (int i = 0; i < nVBCollSize; i++)
                 {
-                    obj = vbColl.GetAt(i);
-                    oszUnitNames[i] = obj.ToString();
+                    oszUnitNames[i] = vbColl.GetAt(i).ToString();
                 }
                 m_objAuditInfo.AuditUnitNames = oszUnitNames;
             }
@@ -152,7 +147,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 
                 // Four slots: intercept, slope and the two forecast line values that are filled in
                 // below.
-                m_objAuditUnitInfo.m_adbTrendLineCoeff = new double[4] ;
+                m_objAuditUnitInfo.m_adbTrendLineCoeff = new double[(int)enSERIALTRENDLINEINFO.TrendAndForecastLineInfoSize];
                 for (int i = 0; i < nVBCollSize; i++)
                 {
                     obj = vbColl.GetAt(i);
@@ -173,8 +168,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
                 nVBCollSize += nVBCollSize;
                 for (int i = (int)enSERIALTRENDLINEINFO.TrendLineInfoSize; i < nVBCollSize; i++)
                 {
-                    obj = vbColl.GetAt(i - (int)enSERIALTRENDLINEINFO.TrendLineInfoSize);
-                    m_objAuditUnitInfo.m_adbTrendLineCoeff[i] = Convert.ToDouble(obj);
+                    m_objAuditUnitInfo.m_adbTrendLineCoeff[i] = Convert.ToDouble(vbColl.GetAt(i - (int)enSERIALTRENDLINEINFO.TrendLineInfoSize));
                 }
 
                 objColl = (ObjectCollection)m_oITrendAnaResultCtrl.RealDataColl();
@@ -184,8 +178,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
 
                 for (int i = 0; i < nVBCollSize; i++)
                 {
-                    obj = vbColl.GetAt(i);
-                    m_objAuditUnitInfo.m_adbRealData[i] = Convert.ToDouble(obj);
+                    m_objAuditUnitInfo.m_adbRealData[i] = Convert.ToDouble(vbColl.GetAt(i));
                 }
 
                 //get referece column info, if have one
@@ -199,8 +192,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
                     m_objAuditUnitInfo.m_adbRefData = new double[nVBCollSize];
                     for (int i = 0; i < nVBCollSize; i++)
                     {
-                        obj = vbColl.GetAt(i);
-                        m_objAuditUnitInfo.m_adbRefData[i] = Convert.ToDouble(obj);
+                        m_objAuditUnitInfo.m_adbRefData[i] = Convert.ToDouble(vbColl.GetAt(i));
                     }
                     m_objAuditInfo.HasRefField = true;
                 }
@@ -311,7 +303,7 @@ namespace Idea.Results.StatMonitoringTrendAnalysisResult
             int nVBCollSize = vbColl.Count;
 
             //assuming that the collection follow the correct order
-            m_objAuditUnitInfo.m_adbTrendLineCoeff = new double[4];
+            m_objAuditUnitInfo.m_adbTrendLineCoeff = new double[(int)enSERIALTRENDLINEINFO.TrendAndForecastLineInfoSize];
 
             // nPos starts at 7 so the real-data branch cannot match anything before index 6 has
             // set the real count.
