@@ -141,13 +141,12 @@ namespace Idea.Results.StatMonitoringCorrelationResult
                     index = 0;
                     for (int element = 0; element < sCorrValues.Count; ++element)
                     {
-                        object temp = sCorrValues.GetAt(element);
                         // Keeps only cells on or above the diagonal (column index >= row index)
                         // and blanks the rest. This way each pair of fields appears once in the
                         // grid.
                         if (value <= index)
                         {
-                            sResults[value, index] = temp.ToString();
+                            sResults[value, index] = sCorrValues.GetAt(element).ToString();
                         }
                         else
                         {
